@@ -95,11 +95,6 @@ public class MusicPlayer : MonoBehaviour
 
     void Backtracker()
     {
-        musicSource.clip = MusicClips[last];
-        print("clip is set");
-
-        musicSource.Play();
-        print("playing");
         // Both indices step back and wrap to length-1 below zero, keeping last one behind next.
         if ((next - 1) < 0)
         {
@@ -117,6 +112,11 @@ public class MusicPlayer : MonoBehaviour
         {
             last--;
         }
+        musicSource.clip = MusicClips[last];
+        print("clip is set");
+
+        musicSource.Play();
+        print("playing");
     }
     void Skipper()
     {

@@ -69,6 +69,17 @@ public class JobTests
     }
 
     [Fact]
+    public void BackPlaysTheClipBeforeAndSkipTheOneAfter()
+    {
+        scene.Run("click back");
+        Assert.Equal("Clip 3", scene.source.clip.name);
+        scene.Run("click back");
+        Assert.Equal("Clip 2", scene.source.clip.name);
+        scene.Run("click skip");
+        Assert.Equal("Clip 3", scene.source.clip.name);
+    }
+
+    [Fact]
     public void PlayPauseResumesFromWhereItWas()
     {
         scene.Run("wait 1");
