@@ -31,14 +31,14 @@ public class MusicPlayer : MonoBehaviour
         last = MusicClips.Count - 1;
         next = 0;
         print(next);
-        Button newButton = skip.GetComponent<Button>();
-        newButton.onClick.AddListener(Skipper);
+        Button skipButton = skip.GetComponent<Button>();
+        skipButton.onClick.AddListener(Skipper);
 
-        Button newButtonn = back.GetComponent<Button>();
-        newButtonn.onClick.AddListener(Backer);
+        Button backButton = back.GetComponent<Button>();
+        backButton.onClick.AddListener(Backer);
 
-        Button newButtonnn = playpause.GetComponent<Button>();
-        newButtonnn.onClick.AddListener(Playthrough);
+        Button playpauseButton = playpause.GetComponent<Button>();
+        playpauseButton.onClick.AddListener(Playthrough);
 
         // length must be set before Playmaker runs, since the wrap checks compare against it.
         length = MusicClips.Count;
